@@ -1,0 +1,145 @@
+using Microsoft.Office.Interop.Outlook;
+using System;
+using System.Collections.Generic;
+using Microsoft.Office.Core;
+using System.Windows.Forms;
+
+namespace PelroLio
+{
+    public sealed partial class ThisAddIn
+    {
+        private ReportSpamConfigurationForm frmConfig;
+        private List<MailItem> mailsToProceed;
+        private UserPreferences userPreferences;
+
+        private object missing = System.Type.Missing;
+
+        private string toolBarTag = "Unwanted";
+        private Microsoft.Office.Core.CommandBar barObveNo;
+        private Microsoft.Office.Core.CommandBarButton btnSubmitSpam;
+        private Microsoft.Office.Core.CommandBarButton cmdButton;
+        private string toolBarSubmitButtonTag = "ReportSpamBarButton";
+
+        private void ThisAddIn_Startup(object sender, System.EventArgs e)
+        {
+            this.mailsToProceed = new List<MailItem>();
+            this.userPreferences = UserPreferences.Load();
+
+            // Any bar left from an earlier session is removed before a new one is added, so the
+            // button is not duplicated.
+            this.RemoveToolBar();
+            this.AddToolbar();
+        }
+
+        private void ThisAddIn_Shutdown(object sender, System.EventArgs e)
+        {
+            // Preferences are written only when the user chose to keep the username and password;
+            // otherwise changes from this session are not saved.
+            if (userPreferences.IsUsernamePasswordSave)
+                userPreferences.Save();
+
+            this.mailsToProceed.Clear();
+            UserPreferences.Instance().Clean();
+        }
+
+        /// <summary>
+        /// Sends whatever the toolbar handler last collected, and does nothing while that list is
+        /// empty.
+        /// </summary>
+        private void submitSpamButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
+        {
+            if (this.mailsToProceed != null && mailsToProceed.Count > 0)
+                SendMailToServer(mailsToProceed.ToArray());
+        }
+
+        private void submitSpamButtonToolbar_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
+        {
+            Selection selectedItms = Application.ActiveExplorer().Selection;
+            if (selectedItms.Count > 0)
+            {
+                MailItem currentItem;
+                mailsToProceed.Clear();
+                // Selected items that are not mail items are skipped, so a mixed selection sends
+                // only its messages.
+                foreach (object currObj in selectedItms)
+                {
+                    if ((currentItem = currObj as MailItem) != null)
+                    {
+                        mailsToProceed.Add(currentItem);
+                    }
+                }
+            }
+            if (this.mailsToProceed != null && mailsToProceed.Count > 0)
+                SendMailToServer(mailsToProceed.ToArray());
+        }
+
+        private void displayConfigButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
+        {
+            displayConfigWindow();
+        }
+        
+        private void displayConfigWindow()
+        {
+            // One settings window is created and reused; Show opens it without blocking Outlook.
+            if (frmConfig == null)
+                frmConfig = new ReportSpamConfigurationForm();
+
+            frmConfig.Show();
+        }
+
+        private void SendMailToServer(MailItem[] mailToSubmit)
+        {
+            ObveNoServerResponse response = SecureMailSender.SendMails(mailToSubmit);
+            switch (response)
+            {
+                case ObveNoServerResponse.SubmissionOK:
+                    System.Windows.Forms.MessageBox.Show(Resource.ResponseServerOK, Resource.MessageBoxCaptionSuccess);
+                    break;
+                case ObveNoServerResponse.AuthentificationFailed:
+                    System.Windows.Forms.MessageBox.Show(Resource.ResponseServerAuthenticationFailed, Resource.MessageBoxCaptionSuccess);
+                    // Opening the settings window lets the user correct the credentials that were
+                    // refused.
+                    displayConfigWindow();
+                    break;
+                case ObveNoServerResponse.ServerError:
+                    System.Windows.Forms.MessageBox.Show(Resource.ResponseServerErrorServer, Resource.MessageBoxCaptionSuccess);
+                    break;
+            }
+        }
+
+        private void RemoveToolBar()
+        {
+            try
+            {
+                // The search is by tag over nested controls as well, so the bar is found wherever
+                // it sits in the menu bar.
+                Microsoft.Office.Core.CommandBar currentCommandBar = (Microsoft.Office.Core.CommandBar)Application.ActiveExplorer().CommandBars.ActiveMenuBar.FindControl(System.Type.Missing, System.Type.Missing, this.toolBarTag, true, true);
+                if( currentCommandBar != null)
+                    currentCommandBar.Delete();
+                
+            }
+            catch (System.Exception ex)
+            {
+                // Errors are shown rather than rethrown, so startup still goes on to add the
+                // toolbar.
+                System.Windows.Forms.MessageBox.Show(ex.Message, Resource.MessageBoxCaptionError);
+            }
+        }
+
+        #region Code généré par le concepteur
+        
+        /// <summary>
+        /// Méthode requise pour la prise en charge du concepteur - ne modifiez pas
+        /// le contenu de cette méthode avec l'éditeur de code.
+        /// </summary>
+        private void InternalStartup()
+        {
+            // These handlers are attached here because FinishInitialization runs this before
+            // OnStartup.
+            this.Startup += new System.EventHandler(ThisAddIn_Startup);
+            this.Shutdown += new System.EventHandler(ThisAddIn_Shutdown);
+        }
+        
+        #endregion
+    }
+}

@@ -1,0 +1,136 @@
+namespace PelroLio {
+
+    using System;
+    using System.IO;
+    using System.Security;
+    using System.Windows.Forms;
+    using System.Xml.Serialization;
+    using System.Runtime.InteropServices;
+
+    public class UserPreferences {
+
+        private const string ConfigFileName = "config.xml";
+
+        protected UserPreferences()	{
+        }
+
+        static UserPreferences instance;
+
+        private string username;
+        public string UserName {
+            get {
+                return username;
+            }
+            set {
+                username = value;
+            }
+        }
+
+        private SecureString password=new SecureString();
+        public string Password {
+            get {
+                IntPtr bstrPtr=Marshal.SecureStringToBSTR(password);
+                try {
+                    return Marshal.PtrToStringUni(bstrPtr);
+                }
+                finally {
+                    Marshal.ZeroFreeBSTR(bstrPtr);
+                }
+            }
+            set {
+                if(password.IsReadOnly()) {
+                    password.Dispose();
+                    password=new SecureString();
+                }
+                
+                password.Clear();
+
+                foreach(char c in value.ToCharArray()){
+                    password.AppendChar(c);
+                };
+
+                password.MakeReadOnly();
+                    
+            }
+        }
+        private bool isUsernamePasswordSave=true;
+        public bool IsUsernamePasswordSave {
+            get {
+                return isUsernamePasswordSave;
+            }
+            set {
+                isUsernamePasswordSave = value;
+            }
+        }
+
+        private bool isConfigToolbarButtonDisplay = true;
+        public bool IsConfigToolbarButtonDisplay {
+            get {
+                return isConfigToolbarButtonDisplay;
+            }
+            set {
+                isConfigToolbarButtonDisplay = value;
+            }
+        }
+
+        public static UserPreferences Instance() {
+            if (instance == null) {
+                instance = new UserPreferences();
+            }
+            return instance;
+        }
+    
+        public bool Save() {
+            if (instance == null) return false;
+
+            string userConfigFilePath 
+                = System.Windows.Forms.Application.LocalUserAppDataPath + System.IO.Path.DirectorySeparatorChar + ConfigFileName;
+
+            try {
+                XmlSerializer s = new XmlSerializer(typeof(UserPreferences));
+                System.IO.StreamWriter xmlConfigFile = new System.IO.StreamWriter(userConfigFilePath);
+                s.Serialize(xmlConfigFile, instance);
+                xmlConfigFile.Close();
+
+                return true;
+            }
+            catch (Exception exc) {
+                MessageBox.Show(Properties.Resource.ErrorSaveUserPreferences + " : " + exc.Message, "ValleMex Outlook Plug-in 2003");
+                return false;
+            }
+        }
+
+        public static UserPreferences Load() {
+            string userConfigFilePath 
+                = System.Windows.Forms.Application.LocalUserAppDataPath + System.IO.Path.DirectorySeparatorChar + ConfigFileName;
+                
+            try {
+                XmlSerializer s = new XmlSerializer(typeof(UserPreferences));
+                System.IO.StreamReader xmlConfigFile = new System.IO.StreamReader(userConfigFilePath);
+                instance = (UserPreferences)s.Deserialize(xmlConfigFile);
+                xmlConfigFile.Close();
+            }
+            catch (FileNotFoundException exc) {
+                return Instance();
+            }
+            catch (InvalidOperationException exc) {
+                MessageBox.Show(Properties.Resource.ErrorLoadUserPreferencesMalformedFile, 
+                    "ValleMex Outlook Plug-in 2003");
+                
+                return Instance();
+            }
+            catch (Exception exc) {
+                MessageBox.Show(Properties.Resource.ErrorLoadUserPreferences, 
+                    "ValleMex Outlook Plug-in 2003");
+
+                return Instance();
+            }
+
+            return instance;
+        }
+
+        public void Clean() {
+            if (password != null) password.Dispose();
+        }
+    }
+}
