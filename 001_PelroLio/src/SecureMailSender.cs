@@ -99,7 +99,7 @@ namespace PelroLio {
 
             if (urlObveNoServer == "")
             {
-                MessageBox.Show(Properties.Resource.URLToSEndSpamNotFound);
+                MessageBox.Show(Resource.URLToSEndSpamNotFound);
                 return ObveNoServerResponse.ClientError;
             }
 

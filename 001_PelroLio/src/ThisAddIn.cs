@@ -126,6 +126,40 @@ namespace PelroLio
             }
         }
 
+        private void AddToolbar()
+        {
+            try
+            {
+                this.barObveNo = Application.ActiveExplorer().CommandBars.Add(this.toolBarTag, Microsoft.Office.Core.MsoBarPosition.msoBarTop, missing, true);
+
+                this.btnSubmitSpam = (Microsoft.Office.Core.CommandBarButton)this.barObveNo.Controls.Add(Microsoft.Office.Core.MsoControlType.msoControlButton, missing, missing, missing, true);
+                this.btnSubmitSpam.Style = Microsoft.Office.Core.MsoButtonStyle.msoButtonIconAndCaption;
+                this.btnSubmitSpam.Caption = Resource.cmdButtonCaption;
+                this.btnSubmitSpam.TooltipText = Resource.cmdButtonToolTipText;
+                this.btnSubmitSpam.Tag = this.toolBarSubmitButtonTag;
+                this.btnSubmitSpam.Picture = Tools.getImageFromIcon(Resource.iconTBObveNo16);
+                this.btnSubmitSpam.Mask = Tools.getImageFromIcon(Resource.iconTBObveNo16Mask);
+                this.btnSubmitSpam.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(submitSpamButtonToolbar_Click);
+
+                // The settings button is left out when the user chose to hide it.
+                if (this.userPreferences.IsConfigToolbarButtonDisplay)
+                {
+                    this.cmdButton = (Microsoft.Office.Core.CommandBarButton)this.barObveNo.Controls.Add(Microsoft.Office.Core.MsoControlType.msoControlButton, missing, missing, missing, true);
+                    this.cmdButton.Style = Microsoft.Office.Core.MsoButtonStyle.msoButtonIconAndCaption;
+                    this.cmdButton.Caption = Resource.ConfigBoxWindowTitle;
+                    this.cmdButton.Picture = Tools.getImageFromIcon(Resource.iconTBConfigBox16);
+                    this.cmdButton.Mask = Tools.getImageFromIcon(Resource.iconTBConfigBox16Mask);
+                    this.cmdButton.Click += new Microsoft.Office.Core._CommandBarButtonEvents_ClickEventHandler(displayConfigButton_Click);
+                }
+
+                this.barObveNo.Visible = true;
+            }
+            catch (System.Exception)
+            {
+                System.Windows.Forms.MessageBox.Show(Resource.ErrorAddToolbarToApplication, Resource.MessageBoxCaptionError);
+            }
+        }
+
         #region Code généré par le concepteur
         
         /// <summary>

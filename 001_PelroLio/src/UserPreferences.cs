@@ -95,7 +95,7 @@ namespace PelroLio {
                 return true;
             }
             catch (Exception exc) {
-                MessageBox.Show(Properties.Resource.ErrorSaveUserPreferences + " : " + exc.Message, "ValleMex Outlook Plug-in 2003");
+                MessageBox.Show(Resource.ErrorSaveUserPreferences + " : " + exc.Message, "ValleMex Outlook Plug-in 2003");
                 return false;
             }
         }
@@ -114,13 +114,13 @@ namespace PelroLio {
                 return Instance();
             }
             catch (InvalidOperationException exc) {
-                MessageBox.Show(Properties.Resource.ErrorLoadUserPreferencesMalformedFile, 
+                MessageBox.Show(Resource.ErrorLoadUserPreferencesMalformedFile, 
                     "ValleMex Outlook Plug-in 2003");
                 
                 return Instance();
             }
             catch (Exception exc) {
-                MessageBox.Show(Properties.Resource.ErrorLoadUserPreferences, 
+                MessageBox.Show(Resource.ErrorLoadUserPreferences, 
                     "ValleMex Outlook Plug-in 2003");
 
                 return Instance();

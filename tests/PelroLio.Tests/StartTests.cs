@@ -1,0 +1,44 @@
+using System;
+using System.IO;
+using System.Linq;
+using Microsoft.Office.Core;
+using Xunit;
+
+namespace PelroLio.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void StartAddsTheBarWithTheReportAndSettingsButtons()
+        {
+            var messages = Host.Start();
+            CommandBar bar = Host.Outlook.ActiveExplorer().CommandBars.Single(b => b.Name == "Unwanted");
+
+            Assert.True(bar.Visible);
+            Assert.Equal(new[] { "ReportSpamBarButton", null }, bar.Controls.Select(c => c.Tag));
+            Assert.Equal(new[] { Resource.cmdButtonCaption, Resource.ConfigBoxWindowTitle }, bar.Controls.Select(c => c.Caption));
+            // Mono cannot convert the icons, and the add-in's own catch says so for each picture.
+            Assert.Equal(Enumerable.Repeat(Resource.ErrorConvertImageToImageDisp, 4), messages);
+        }
+
+        [Fact]
+        public void StartLeavesOutTheSettingsButtonWhenThePreferencesHideIt()
+        {
+            // Like VSTO, a fresh AppDomain gives the add-in a start of its own.
+            AppDomain outlook = AppDomain.CreateDomain("Outlook", null, AppDomain.CurrentDomain.SetupInformation);
+            outlook.DoCallBack(StartWithSettingsButtonHidden);
+
+            Assert.Equal(new[] { Resource.cmdButtonCaption }, (string[])outlook.GetData("captions"));
+        }
+
+        static void StartWithSettingsButtonHidden()
+        {
+            UserPreferences.Instance().IsConfigToolbarButtonDisplay = false;
+            UserPreferences.Instance().Save();
+            Host.Start();
+            File.Delete(Host.ConfigFile);
+            CommandBar bar = Host.Outlook.ActiveExplorer().CommandBars.Single();
+            AppDomain.CurrentDomain.SetData("captions", bar.Controls.Select(c => c.Caption).ToArray());
+        }
+    }
+}
