@@ -50,7 +50,7 @@ namespace PelroLio
             // 
             this.txtUserName.Location = new System.Drawing.Point(130, 12);
             this.txtUserName.Name = "txtUserName";
-            this.txtUserName.Size = new System.Drawing.Size(200, 20);
+            this.txtUserName.Size = new System.Drawing.Size(265, 20);
             this.txtUserName.TabIndex = 0;
             // 
             // lblPassword
@@ -65,7 +65,7 @@ namespace PelroLio
             this.txtPassword.Location = new System.Drawing.Point(130, 38);
             this.txtPassword.Name = "txtPassword";
             this.txtPassword.PasswordChar = '*';
-            this.txtPassword.Size = new System.Drawing.Size(200, 20);
+            this.txtPassword.Size = new System.Drawing.Size(265, 20);
             this.txtPassword.TabIndex = 1;
             // 
             // chkUsernamePasswordSave
@@ -94,7 +94,7 @@ namespace PelroLio
             // 
             // btnOK
             // 
-            this.btnOK.Location = new System.Drawing.Point(174, 150);
+            this.btnOK.Location = new System.Drawing.Point(239, 150);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(75, 23);
             this.btnOK.TabIndex = 5;
@@ -103,7 +103,7 @@ namespace PelroLio
             // 
             // btnCancel
             // 
-            this.btnCancel.Location = new System.Drawing.Point(255, 150);
+            this.btnCancel.Location = new System.Drawing.Point(320, 150);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(75, 23);
             this.btnCancel.TabIndex = 6;
@@ -114,7 +114,7 @@ namespace PelroLio
             // 
             this.AcceptButton = this.btnOK;
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new System.Drawing.Size(345, 185);
+            this.ClientSize = new System.Drawing.Size(410, 185);
             this.Controls.Add(this.lblUserName);
             this.Controls.Add(this.txtUserName);
             this.Controls.Add(this.lblPassword);

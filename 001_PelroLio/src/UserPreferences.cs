@@ -106,14 +106,17 @@ namespace PelroLio {
                 
             try {
                 XmlSerializer s = new XmlSerializer(typeof(UserPreferences));
-                System.IO.StreamReader xmlConfigFile = new System.IO.StreamReader(userConfigFilePath);
-                instance = (UserPreferences)s.Deserialize(xmlConfigFile);
-                xmlConfigFile.Close();
+                // The reader is closed on failure too, so the file can be deleted or saved again.
+                using (System.IO.StreamReader xmlConfigFile = new System.IO.StreamReader(userConfigFilePath)) {
+                    instance = (UserPreferences)s.Deserialize(xmlConfigFile);
+                }
             }
             catch (FileNotFoundException exc) {
                 return Instance();
             }
             catch (InvalidOperationException exc) {
+                // The message tells the user that the malformed file is deleted.
+                File.Delete(userConfigFilePath);
                 MessageBox.Show(Resource.ErrorLoadUserPreferencesMalformedFile, 
                     "ValleMex Outlook Plug-in 2003");
                 

@@ -21,6 +21,11 @@ namespace PelroLio.Tests
     {
         public static readonly Outlook.Application Outlook = new Outlook.Application();
         static IStartup addIn;
+
+        public static IStartup AddIn
+        {
+            get { return addIn; }
+        }
         static List<string> startMessages;
         static Control ui;
 
