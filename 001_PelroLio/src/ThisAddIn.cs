@@ -104,9 +104,6 @@ namespace PelroLio
                 case ObveNoServerResponse.ServerError:
                     System.Windows.Forms.MessageBox.Show(Resource.ResponseServerErrorServer, Resource.MessageBoxCaptionSuccess);
                     break;
-                case ObveNoServerResponse.ClientError:
-                    System.Windows.Forms.MessageBox.Show(Resource.ResponseServerClientError, Resource.MessageBoxCaptionSuccess);
-                    break;
             }
         }
 

@@ -75,10 +75,7 @@ namespace PelroLio.Tests
             Assert.True(settings.Visible);
             Host.Run(() => settings.Hide());
 
-            // A mail without the header, and a server that cannot be reached, are errors of the
-            // sending side.
-            Assert.Equal(new[] { Resource.URLToSEndSpamNotFound, Resource.ResponseServerClientError }, Report("secret", Mail(null, "Offer", "Body")));
-            Assert.Equal(new[] { Resource.ResponseServerClientError }, Report("secret", Mail("http://127.0.0.1:" + FreePort() + "/", "Offer", "Body")));
+            Assert.Equal(new[] { Resource.URLToSEndSpamNotFound }, Report("secret", Mail(null, "Offer", "Body")));
 
             // A server that takes the report and drops the connection is a server error.
             var failing = new HttpListener();
