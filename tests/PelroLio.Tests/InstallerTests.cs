@@ -1,4 +1,6 @@
 using System.Collections;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Security;
 using System.Security.Policy;
@@ -8,20 +10,43 @@ namespace PelroLio.Tests
 {
     public class InstallerTests
     {
-        static CodeGroup[] JalretixGroups()
+        static PolicyLevel[] Levels()
         {
             IEnumerator levels = SecurityManager.PolicyHierarchy();
+            var list = new List<PolicyLevel>();
             while (levels.MoveNext())
-            {
-                PolicyLevel level = (PolicyLevel)levels.Current;
-                if (level.Label == "Machine")
-                    return level.RootCodeGroup.Children.Cast<CodeGroup>().Where(g => g.Name == "Jalretix AS").ToArray();
-            }
-            return null;
+                list.Add((PolicyLevel)levels.Current);
+            return list.ToArray();
+        }
+
+        static CodeGroup[] JalretixGroups()
+        {
+            return Levels().Single(l => l.Label == "Machine").RootCodeGroup.Children.Cast<CodeGroup>().Where(g => g.Name == "Jalretix AS").ToArray();
         }
 
         [Fact]
         public void InstallGivesTheInstalledFolderFullTrust()
+        {
+            // Mono's failed SavePolicy leaves a policy file empty, and Mono cannot read it at the
+            // next start: the files are put back as they were.
+            var files = Levels().Select(l => l.StoreLocation).ToDictionary(f => f, f => File.Exists(f) ? File.ReadAllBytes(f) : null);
+            try
+            {
+                Install();
+            }
+            finally
+            {
+                foreach (var file in files)
+                {
+                    if (file.Value == null)
+                        File.Delete(file.Key);
+                    else
+                        File.WriteAllBytes(file.Key, file.Value);
+                }
+            }
+        }
+
+        static void Install()
         {
             // Mono's SavePolicy fails after the group is added; the custom action shows that.
             var messages = Host.Run(() => WindowsInstaller.Program.Main(new[] { @"C:\Program Files\Jalretix\PelroLio\CustomActions.dll" }));
