@@ -3,6 +3,8 @@ namespace PelroLio {
     using System;
     using System.IO;
     using System.Security;
+    using System.Security.Cryptography;
+    using System.Text;
     using System.Windows.Forms;
     using System.Xml.Serialization;
     using System.Runtime.InteropServices;
@@ -51,6 +53,21 @@ namespace PelroLio {
 
                 password.MakeReadOnly();
                     
+            }
+        }
+
+        // The file keeps the password protected for the current user (ProtectedPassword), never in
+        // clear; a Password element of an older file is still read.
+        public bool ShouldSerializePassword() {
+            return false;
+        }
+
+        public string ProtectedPassword {
+            get {
+                return Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(Password), null, DataProtectionScope.CurrentUser));
+            }
+            set {
+                Password = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(value), null, DataProtectionScope.CurrentUser));
             }
         }
         private bool isUsernamePasswordSave=true;

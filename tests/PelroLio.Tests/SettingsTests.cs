@@ -72,6 +72,8 @@ namespace PelroLio.Tests
             // Shutdown disposed the password; the next tests get fresh preferences.
             File.WriteAllText(Host.ConfigFile, saved);
             Host.Run(() => { UserPreferences.Load(); });
+            // The password is kept in the file, but not in clear.
+            Assert.DoesNotContain("kept", saved);
         }
     }
 }
