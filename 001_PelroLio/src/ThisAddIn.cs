@@ -113,7 +113,7 @@ namespace PelroLio
             {
                 // The search is by tag over nested controls as well, so the bar is found wherever
                 // it sits in the menu bar.
-                Microsoft.Office.Core.CommandBar currentCommandBar = (Microsoft.Office.Core.CommandBar)Application.ActiveExplorer().CommandBars.ActiveMenuBar.FindControl(System.Type.Missing, System.Type.Missing, this.toolBarTag, true, true);
+                Microsoft.Office.Core.CommandBarControl currentCommandBar = Application.ActiveExplorer().CommandBars.ActiveMenuBar.FindControl(System.Type.Missing, System.Type.Missing, this.toolBarTag, true, true);
                 if( currentCommandBar != null)
                     currentCommandBar.Delete();
                 

@@ -29,16 +29,22 @@ namespace PelroLio.Tests
             outlook.DoCallBack(StartWithSettingsButtonHidden);
 
             Assert.Equal(new[] { Resource.cmdButtonCaption }, (string[])outlook.GetData("captions"));
+            Assert.Equal(Enumerable.Repeat(Resource.ErrorConvertImageToImageDisp, 2), (string[])outlook.GetData("messages"));
+            Assert.Equal(0, outlook.GetData("menu"));
         }
 
         static void StartWithSettingsButtonHidden()
         {
             UserPreferences.Instance().IsConfigToolbarButtonDisplay = false;
             UserPreferences.Instance().Save();
-            Host.Start();
+            // A control left in the menu bar with the bar's tag is removed at start.
+            CommandBarControls menu = Host.Outlook.ActiveExplorer().CommandBars.ActiveMenuBar.Controls;
+            menu.Add(MsoControlType.msoControlButton, null, null, null, true).Tag = "Unwanted";
+            AppDomain.CurrentDomain.SetData("messages", Host.Start().ToArray());
             File.Delete(Host.ConfigFile);
             CommandBar bar = Host.Outlook.ActiveExplorer().CommandBars.Single();
             AppDomain.CurrentDomain.SetData("captions", bar.Controls.Select(c => c.Caption).ToArray());
+            AppDomain.CurrentDomain.SetData("menu", menu.Count);
         }
     }
 }
