@@ -55,10 +55,10 @@ namespace PelroLio
         private void submitSpamButtonToolbar_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
             Selection selectedItms = Application.ActiveExplorer().Selection;
+            mailsToProceed.Clear();
             if (selectedItms.Count > 0)
             {
                 MailItem currentItem;
-                mailsToProceed.Clear();
                 // Selected items that are not mail items are skipped, so a mixed selection sends
                 // only its messages.
                 foreach (object currObj in selectedItms)

@@ -65,6 +65,9 @@ namespace PelroLio.Tests
             string reports = received.ToString();
             Assert.Contains("From: <spammer@example.com>\r\nSubject: First offer\r\nX-ValleMex-ReportURL: " + serverUrl + "\r\n" + Environment.NewLine + "Buy <now>", reports);
             Assert.Contains("Subject: Second offer\r\nX-ValleMex-ReportURL: " + serverUrl + "\r\n" + Environment.NewLine + "Win a prize", reports);
+
+            // With nothing selected, the mails reported before are not sent again.
+            Assert.Empty(Report("secret"));
         }
 
         [Fact]
