@@ -110,7 +110,7 @@ namespace PelroLio {
             obveNoRequest.AllowWriteStreamBuffering = true;
 
             // Form POST field "message" which should contain the spam report message component (Cf Service documentation) :
-            string formPostMessage = "message=" + EncodeMailToBase64(mail);
+            string formPostMessage = "message=" + WebUtility.UrlEncode(EncodeMailToBase64(mail));
             obveNoRequest.ContentLength = formPostMessage.Length;
 
             // Adding POST data to the request stream :

@@ -33,9 +33,8 @@ namespace ObveNoServer
                 }
                 else
                 {
-                    // The add-in sends the field as it is, without URL encoding.
                     string form = new StreamReader(context.Request.InputStream, Encoding.ASCII).ReadToEnd();
-                    string message = form.Split('&').First(field => field.StartsWith("message=")).Substring("message=".Length);
+                    string message = WebUtility.UrlDecode(form.Split('&').First(field => field.StartsWith("message=")).Substring("message=".Length));
                     string report = Encoding.ASCII.GetString(Convert.FromBase64String(message));
                     output.WriteLine(report.Replace("__lt__", "<").Replace("__gt__", ">"));
                     output.Flush();

@@ -59,12 +59,12 @@ namespace PelroLio.Tests
         public void ReportButtonSendsEachSelectedMailToTheServer()
         {
             string[] messages = Report("secret",
-                Mail(serverUrl, "First offer", "Buy <now>"), "a contact, not a mail", Mail(serverUrl, "Second offer", "Win a prize"));
+                Mail(serverUrl, "First offer", "Buy <now>"), "a contact, not a mail", Mail(serverUrl, "Second offer", "Win a prize ~~~ ???"));
 
             Assert.Equal(new[] { Resource.ResponseServerOK }, messages);
             string reports = received.ToString();
             Assert.Contains("From: <spammer@example.com>\r\nSubject: First offer\r\nX-ValleMex-ReportURL: " + serverUrl + "\r\n" + Environment.NewLine + "Buy <now>", reports);
-            Assert.Contains("Subject: Second offer\r\nX-ValleMex-ReportURL: " + serverUrl + "\r\n" + Environment.NewLine + "Win a prize", reports);
+            Assert.Contains("Subject: Second offer\r\nX-ValleMex-ReportURL: " + serverUrl + "\r\n" + Environment.NewLine + "Win a prize ~~~ ???", reports);
 
             // With nothing selected, the mails reported before are not sent again.
             Assert.Empty(Report("secret"));
