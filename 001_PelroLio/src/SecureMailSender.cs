@@ -152,7 +152,7 @@ namespace PelroLio {
                         case WebExceptionStatus.ProtocolError:
                             if (webException.Message.Contains("401"))
                                 return ObveNoServerResponse.AuthentificationFailed;
-                            break;
+                            return ObveNoServerResponse.ServerError;
                         default:
                             return ObveNoServerResponse.ServerError;
                     }
