@@ -96,13 +96,13 @@ namespace PelroLio
                     System.Windows.Forms.MessageBox.Show(Resource.ResponseServerOK, Resource.MessageBoxCaptionSuccess);
                     break;
                 case ObveNoServerResponse.AuthentificationFailed:
-                    System.Windows.Forms.MessageBox.Show(Resource.ResponseServerAuthenticationFailed, Resource.MessageBoxCaptionSuccess);
+                    System.Windows.Forms.MessageBox.Show(Resource.ResponseServerAuthenticationFailed, Resource.MessageBoxCaptionError);
                     // Opening the settings window lets the user correct the credentials that were
                     // refused.
                     displayConfigWindow();
                     break;
                 case ObveNoServerResponse.ServerError:
-                    System.Windows.Forms.MessageBox.Show(Resource.ResponseServerErrorServer, Resource.MessageBoxCaptionSuccess);
+                    System.Windows.Forms.MessageBox.Show(Resource.ResponseServerErrorServer, Resource.MessageBoxCaptionError);
                     break;
             }
         }
