@@ -21,9 +21,11 @@ namespace PelroLio
             {
                 // The icon passes through an ImageList so it comes back as an Image, which is what
                 // the conversion to IPictureDisp accepts.
-                var tmpImageList = new ImageList();
-                tmpImageList.Images.Add(icon);
-                result = ConvertImage.ConvertImageToImageDisp(tmpImageList.Images[0]);
+                using (var tmpImageList = new ImageList())
+                {
+                    tmpImageList.Images.Add(icon);
+                    result = ConvertImage.ConvertImageToImageDisp(tmpImageList.Images[0]);
+                }
             }
             catch (Exception)
             {
@@ -44,9 +46,11 @@ namespace PelroLio
             stdole.IPictureDisp result = null;
             try
             {
-                var imageList = new ImageList();
-                imageList.Images.Add(image);
-                result = ConvertImage.ConvertImageToImageDisp(imageList.Images[0]);
+                using (var imageList = new ImageList())
+                {
+                    imageList.Images.Add(image);
+                    result = ConvertImage.ConvertImageToImageDisp(imageList.Images[0]);
+                }
             }
             catch (Exception)
             {
