@@ -93,9 +93,7 @@ namespace PelroLio {
         private static ObveNoServerResponse SendMailToObveNo(MailItem mail, bool keepAlive)
         {
             Match url = Regex.Match(GetMessageProperty(mail.MAPIOBJECT, PR_TRANSPORT_MESSAGE_HEADERS), "X-ValleMex-ReportURL:\\s+(\\S+)");
-            string message = Regex.Replace(url.Value, "X-ValleMex-ReportURL:", "");
-
-            string urlObveNoServer = message;
+            string urlObveNoServer = Regex.Replace(url.Value, "X-ValleMex-ReportURL:", "");
 
             if (urlObveNoServer == "")
             {
