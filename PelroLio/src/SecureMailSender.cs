@@ -260,12 +260,12 @@ namespace PelroLio {
 
                 Guid IID_IMessage = new Guid(SecureMailSender.IID_IMessage);
 
-                if ((Marshal.QueryInterface(iUnknownObject, ref IID_IMessage, out iMessage)) != 0)
+                if ((Marshal.QueryInterface(iUnknownObject, ref IID_IMessage, out iMessage)) != S_OK)
                     return "";
 
                 Guid IID_IMAPIProp = new Guid(SecureMailSender.IID_IMAPIProp);
 
-                if ((Marshal.QueryInterface(iMessage, ref IID_IMAPIProp, out iMAPIProp) != 0))
+                if ((Marshal.QueryInterface(iMessage, ref IID_IMAPIProp, out iMAPIProp) != S_OK))
                     return "";
 
                 //On recupere la valeur de la propriete demandee
