@@ -113,9 +113,9 @@ namespace PelroLio
             {
                 // The search is by tag over nested controls as well, so the bar is found wherever
                 // it sits in the menu bar.
-                Microsoft.Office.Core.CommandBarControl currentCommandBar = Application.ActiveExplorer().CommandBars.ActiveMenuBar.FindControl(System.Type.Missing, System.Type.Missing, this.toolBarTag, true, true);
-                if( currentCommandBar != null)
-                    currentCommandBar.Delete();
+                Microsoft.Office.Core.CommandBarControl toolBarControl = Application.ActiveExplorer().CommandBars.ActiveMenuBar.FindControl(System.Type.Missing, System.Type.Missing, this.toolBarTag, true, true);
+                if( toolBarControl != null)
+                    toolBarControl.Delete();
                 
             }
             catch (System.Exception ex)
