@@ -47,9 +47,9 @@ namespace PelroLio {
                 
                 password.Clear();
 
-                foreach(char c in value.ToCharArray()){
+                foreach(char c in value){
                     password.AppendChar(c);
-                };
+                }
 
                 password.MakeReadOnly();
                     
