@@ -237,9 +237,9 @@ namespace PelroLio
         }
     
 
-        internal static string URLToSEndSpamNotFound {
+        internal static string URLToSendSpamNotFound {
             get {
-                return ResourceManager.GetString("URLToSEndSpamNotFound", resourceCulture);
+                return ResourceManager.GetString("URLToSendSpamNotFound", resourceCulture);
             }
         }
     }

@@ -97,7 +97,7 @@ namespace PelroLio {
 
             if (urlObveNoServer == "")
             {
-                MessageBox.Show(Resource.URLToSEndSpamNotFound);
+                MessageBox.Show(Resource.URLToSendSpamNotFound);
                 return ObveNoServerResponse.ClientError;
             }
 

@@ -78,7 +78,7 @@ namespace PelroLio.Tests
             Assert.True(settings.Visible);
             Host.Run(() => settings.Hide());
 
-            Assert.Equal(new[] { Resource.URLToSEndSpamNotFound }, Report("secret", Mail(null, "Offer", "Body")));
+            Assert.Equal(new[] { Resource.URLToSendSpamNotFound }, Report("secret", Mail(null, "Offer", "Body")));
 
             // A server that takes the report and drops the connection is a server error.
             var failing = new HttpListener();
