@@ -40,6 +40,10 @@ namespace PelroLio.Tests
             Control control = null;
             var thread = new Thread(() =>
             {
+                // GDI+ opens the display and closes it again as it starts; Xvfb may drop a
+                // connection opened right after that, so Windows Forms opens its own a moment later.
+                new System.Drawing.Bitmap(1, 1).Dispose();
+                Thread.Sleep(500);
                 control = new Control();
                 control.CreateControl();
                 ready.Set();
